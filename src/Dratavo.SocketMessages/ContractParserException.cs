@@ -1,0 +1,11 @@
+using System;
+
+namespace Dratavo.SocketMessages
+{
+	public class ContractParserException : Exception
+	{
+		public ContractParserException(string message) : base(message)
+		{
+		}
+	}
+}
