@@ -32,7 +32,7 @@ namespace Dratavo.Voice.Contracts
 			body.SetBytesLE(this.LoopbackEnabled, 0);
 			body.SetBytesLE(this.SequenceNumber, 1);
 			body.SetBytesLE(this.VoiceDataLength, 5);
-			Buffer.BlockCopy(this.VoiceData, 0, body, 9, this.VoiceData.Length);
+			Buffer.BlockCopy(this.VoiceData, 0, body, FixedSize, this.VoiceData.Length);
             
 			return Dratavo.SocketInterface.Message.FromOutgoing(sessionID, body, MessageType, false);
 		}
@@ -41,7 +41,7 @@ namespace Dratavo.Voice.Contracts
         {
             var body = message.GetBody();
 
-			if (body.Length < 9) {
+			if (body.Length < FixedSize) {
 				throw new ContractParserException("Invalid message body (Too small). Total Bytes: " + body.Length);
 			}
 
@@ -53,12 +53,12 @@ namespace Dratavo.Voice.Contracts
 				throw new ContractParserException("Invalid voic e packet size (Too large). Total Bytes: " + this.VoiceDataLength);
 			}
 
-			if (body.Length != FixedSize + (int)this.VoiceDataLength) {
+			if (body.Length != FixedSize + this.VoiceDataLength) {
 				throw new ContractParserException("Invalid voice packet size (Does not match header). Total Bytes: " + this.VoiceDataLength);
 			}
 
 			this.VoiceData = new byte[this.VoiceDataLength];
-			Buffer.BlockCopy(body, 9, this.VoiceData, 0, this.VoiceDataLength);
+			Buffer.BlockCopy(body, FixedSize, this.VoiceData, 0, this.VoiceDataLength);
         }
 
 		public override bool Validate()
