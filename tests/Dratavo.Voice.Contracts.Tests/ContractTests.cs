@@ -100,11 +100,11 @@ namespace Dratavo.Voice.Contracts.Tests
 		}
 
 		[Theory]
-		[InlineData(false, 8, 0)]
-		[InlineData(false, 9 + 1025, 1025)]
-		[InlineData(false, 9 + 3, 2)]
-		[InlineData(true, 19, 0)]
-		[InlineData(true, 20 + 3, 2)]
+		[InlineData(false, TransmitRequest.FixedSize - 1, 0)]
+		[InlineData(false, TransmitRequest.FixedSize + 1025, 1025)]
+		[InlineData(false, TransmitRequest.FixedSize + 3, 2)]
+		[InlineData(true, TransmitNotification.FixedSize - 1, 0)]
+		[InlineData(true, TransmitNotification.FixedSize + 3, 2)]
 		public void VoiceFramesRefuseBadBodies(bool notification, int bodyLength, int voiceLength)
 		{
 			int lengthOffset = notification ? 16 : 5;
