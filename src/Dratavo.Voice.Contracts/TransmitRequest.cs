@@ -50,7 +50,7 @@ namespace Dratavo.Voice.Contracts
 			this.VoiceDataLength = body.ToInt32LE(5);
 
 			if (this.VoiceDataLength > 1024) {
-				throw new ContractParserException("Invalid voic e packet size (Too large). Total Bytes: " + this.VoiceDataLength);
+				throw new ContractParserException("Invalid voice packet size (Too large). Total Bytes: " + this.VoiceDataLength);
 			}
 
 			if (body.Length != FixedSize + this.VoiceDataLength) {
